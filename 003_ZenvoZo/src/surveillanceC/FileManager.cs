@@ -1,0 +1,64 @@
+using System;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.IO;
+
+namespace surveillanceC
+{
+	/// <summary>
+	/// Serialize overwrites any existing file and blocks other opens while writing; DeSerialize
+	/// throws if the file is missing and lets other readers share it.
+	/// </summary>
+	internal class FileManager
+	{
+		public FileManager()
+		{
+		}
+		///<summary>
+		///
+		///A method to serialize an object and save it to a file.
+		///Uses C# binary serialization
+		///
+		///</summary>
+		///
+		///<param name="obj" type="Object"> Object to be serailized </param>
+		///<param name="Filename" type="string"> full path of the file to serialize the object to, must have extension string </param>
+		internal static void Serialize(object obj,string Filename)
+		{
+			//set up a binary serializer
+			IFormatter formatter = new BinaryFormatter();
+			//create a file stream to write
+			Stream f = new FileStream(Filename, FileMode.Create, FileAccess.Write, FileShare.None);
+			//do the serialization
+			formatter.Serialize(f, obj);
+			//close the file
+			f.Close();
+		}
+
+		///<summary>
+		///
+		///A method to deserialize a serialized object from a file
+		///uses C# binary serialization
+		///
+		///</summary>
+		///
+		///<param name="Filename"> a full path name including extension </param>
+		///
+		///<returns> an object </returns>
+		internal static object DeSerialize(string Filename)
+		{
+			//set up binary serializer
+			IFormatter formatter = new BinaryFormatter();
+			//open the file for reading
+			Stream f = new FileStream(Filename, FileMode.Open, FileAccess.Read, FileShare.Read);
+			//deserialize the file
+			object obj = formatter.Deserialize(f);
+			//close the file
+			f.Close();
+			// The caller casts the result, and the stored object's type must be loadable in this
+			// process.
+			return obj;
+		}
+
+	}
+}
