@@ -68,7 +68,7 @@ namespace ZenvoZo
 
 		private byte[] CaptureFrameUSB()
 		{
-			return null;
+			return Webcam.UsbCamera.GrabFrame(CamID);
 		}
 		
 	}

@@ -212,7 +212,7 @@ namespace ZenvoZo
             }
             if (checkBox_voiceEnabled.Checked)
             {
-                System.Diagnostics.Process.Start("DesktopS");
+                System.Diagnostics.Process.Start("DesktopS/DesktopS.exe");
             }
         }
 

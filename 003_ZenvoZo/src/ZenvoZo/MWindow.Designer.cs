@@ -49,6 +49,12 @@ namespace ZenvoZo
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.contextMenuStrip_displayimage = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.changeMyPictureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuStrip_conversation = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveConcersationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuStrip_mytxt = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.copyToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.pasteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip2 = new System.Windows.Forms.ToolStrip();
             this.txt_toolStripMessage = new System.Windows.Forms.ToolStripLabel();
             this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
@@ -81,6 +87,8 @@ namespace ZenvoZo
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.contextMenuStrip_displayimage.SuspendLayout();
+            this.contextMenuStrip_conversation.SuspendLayout();
+            this.contextMenuStrip_mytxt.SuspendLayout();
             this.toolStrip2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -295,6 +303,7 @@ namespace ZenvoZo
             // rtb_conversation
             // 
             this.rtb_conversation.BackColor = System.Drawing.Color.White;
+            this.rtb_conversation.ContextMenuStrip = this.contextMenuStrip_conversation;
             this.rtb_conversation.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rtb_conversation.HiglightColor = Khendys.Controls.RtfColor.White;
             this.rtb_conversation.Location = new System.Drawing.Point(0, 0);
@@ -327,6 +336,7 @@ namespace ZenvoZo
             // 
             // txt_mytxt
             // 
+            this.txt_mytxt.ContextMenuStrip = this.contextMenuStrip_mytxt;
             this.txt_mytxt.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txt_mytxt.Location = new System.Drawing.Point(0, 0);
             this.txt_mytxt.Multiline = true;
@@ -454,6 +464,50 @@ namespace ZenvoZo
             this.changeMyPictureToolStripMenuItem.Text = "Change My Picture";
             this.changeMyPictureToolStripMenuItem.Click += new System.EventHandler(this.changeMyPictureToolStripMenuItem_Click);
             // 
+            // contextMenuStrip_conversation
+            // 
+            this.contextMenuStrip_conversation.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.copyToolStripMenuItem,
+            this.saveConcersationToolStripMenuItem});
+            this.contextMenuStrip_conversation.Name = "contextMenuStrip_conversation";
+            this.contextMenuStrip_conversation.Size = new System.Drawing.Size(176, 48);
+            // 
+            // copyToolStripMenuItem
+            // 
+            this.copyToolStripMenuItem.Name = "copyToolStripMenuItem";
+            this.copyToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
+            this.copyToolStripMenuItem.Text = "Copy";
+            this.copyToolStripMenuItem.Click += new System.EventHandler(this.copyToolStripMenuItem_Click);
+            // 
+            // saveConcersationToolStripMenuItem
+            // 
+            this.saveConcersationToolStripMenuItem.Name = "saveConcersationToolStripMenuItem";
+            this.saveConcersationToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
+            this.saveConcersationToolStripMenuItem.Text = "Save Conversation";
+            this.saveConcersationToolStripMenuItem.Click += new System.EventHandler(this.saveConcersationToolStripMenuItem_Click);
+            // 
+            // contextMenuStrip_mytxt
+            // 
+            this.contextMenuStrip_mytxt.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.copyToolStripMenuItem1,
+            this.pasteToolStripMenuItem});
+            this.contextMenuStrip_mytxt.Name = "contextMenuStrip_mytxt";
+            this.contextMenuStrip_mytxt.Size = new System.Drawing.Size(103, 48);
+            // 
+            // copyToolStripMenuItem1
+            // 
+            this.copyToolStripMenuItem1.Name = "copyToolStripMenuItem1";
+            this.copyToolStripMenuItem1.Size = new System.Drawing.Size(102, 22);
+            this.copyToolStripMenuItem1.Text = "Copy";
+            this.copyToolStripMenuItem1.Click += new System.EventHandler(this.copyToolStripMenuItem1_Click);
+            // 
+            // pasteToolStripMenuItem
+            // 
+            this.pasteToolStripMenuItem.Name = "pasteToolStripMenuItem";
+            this.pasteToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.pasteToolStripMenuItem.Text = "Paste";
+            this.pasteToolStripMenuItem.Click += new System.EventHandler(this.pasteToolStripMenuItem_Click);
+            // 
             // toolStrip2
             // 
             this.toolStrip2.Dock = System.Windows.Forms.DockStyle.None;
@@ -552,6 +606,8 @@ namespace ZenvoZo
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.contextMenuStrip_displayimage.ResumeLayout(false);
+            this.contextMenuStrip_conversation.ResumeLayout(false);
+            this.contextMenuStrip_mytxt.ResumeLayout(false);
             this.toolStrip2.ResumeLayout(false);
             this.toolStrip2.PerformLayout();
             this.ResumeLayout(false);
@@ -583,6 +639,12 @@ namespace ZenvoZo
         private System.Windows.Forms.ToolStripButton toolStripButton1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip_displayimage;
         private System.Windows.Forms.ToolStripMenuItem changeMyPictureToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip_conversation;
+        private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveConcersationToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip_mytxt;
+        private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip_fileTransmission;
         public System.Windows.Forms.ToolStripLabel lbl_filename;
         public System.Windows.Forms.ToolStripProgressBar FileProgressBar;

@@ -260,7 +260,7 @@ namespace ZenvoZo
                                             s.Play("message.wav", 1);
                                         }
 
-                                        array.RemoveAt(array.Count - newm);
+                                        array.RemoveAt(array.Count - xx);
                                         // With bInvert true the title bar is flipped once, drawing
                                         // attention to the window.
                                         FlashWindow(this.Handle, true);
@@ -877,7 +877,7 @@ namespace ZenvoZo
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     Image imgorg = Image.FromFile(openFileDialog1.FileName);
-                    Image img = ZenvoZo.Form1.FixedSize(imgorg, 64, 64);
+                    Image img = ZenvoZo.FrmDesktopSharing.FixedSize(imgorg, 64, 64);
                     // The resized 64x64 picture replaces tempresize.jpg in the working directory.
                     // Both PacketBSIP.displayPicLoc and _frm.displayPicLoc then point to it.
                     if (File.Exists("tempresize.jpg"))
@@ -1027,7 +1027,7 @@ namespace ZenvoZo
             SaveFileDialog save = new SaveFileDialog();
             if (save.ShowDialog() == DialogResult.OK)
             {
-             
+                File.WriteAllText(save.FileName, rtb_conversation.Text);
             }
         }
 

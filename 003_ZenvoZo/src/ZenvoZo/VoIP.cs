@@ -34,13 +34,12 @@ namespace ZenvoZo
 		}
 
 		/// <summary>
-		/// Static: once any sharing-window instance exists, every later Start in any instance
-		/// records through Voice_OutConf.
+		/// True only for a sharing window's VoIP, whose Start records through Voice_OutConf.
 		/// </summary>
-		public static bool conf=false;
+		bool conf=false;
 
 		[STAThread]
-		private static void Kain()
+		private static void Main()
 		{
 			Application.Run(new Form1());
 		}
