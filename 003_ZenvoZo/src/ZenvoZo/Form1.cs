@@ -75,7 +75,7 @@ namespace ZenvoZo
             PacketBSIP.email = txt_email.Text;
             PacketBSIP.phoneno = txt_phone.Text;
 
-            Image img = FrmDesktopSharing.FixedSize(pictureFile == "" ? new Bitmap(64, 64) : Image.FromFile(pictureFile), 64, 64);
+            Image img = pictureFile == "" ? new Bitmap(64, 64) : FrmDesktopSharing.FixedSize(Image.FromFile(pictureFile), 64, 64);
             if (File.Exists("tempresize.jpg"))
             {
                 File.Delete("tempresize.jpg");

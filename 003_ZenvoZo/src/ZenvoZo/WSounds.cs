@@ -6,25 +6,33 @@ namespace ZenvoZo
     internal class WSounds
     {
         /// <summary>
-        /// Plays a .wav from the working folder that many times, on a thread of its own; a machine
-        /// with no sound device stays silent.
+        /// Plays a .wav from the working folder that many times, on a thread of its own. Mono's
+        /// player never finishes on a machine with no sound device, so a play that outlasts five
+        /// seconds a time is stopped.
         /// </summary>
         public void Play(string file, int times)
         {
-            Thread th = new Thread(delegate()
+            Thread player = new Thread(delegate()
             {
                 try
                 {
-                    SoundPlayer player = new SoundPlayer(file);
+                    SoundPlayer sound = new SoundPlayer(file);
                     for (int i = 0; i < times; i++)
-                        player.PlaySync();
+                        sound.PlaySync();
                 }
                 catch
                 {
                 }
             });
-            th.IsBackground = true;
-            th.Start();
+            player.IsBackground = true;
+            player.Start();
+            Thread watch = new Thread(delegate()
+            {
+                if (!player.Join(5000 * times))
+                    player.Abort();
+            });
+            watch.IsBackground = true;
+            watch.Start();
         }
     }
 }
