@@ -14,6 +14,7 @@ int GdipCreateBitmapFromScan0(int width, int height, int stride, int format, voi
 int GdipBitmapLockBits(void *bitmap, const int *rect, unsigned flags, int format, struct bitmapdata *data);
 int GdipBitmapUnlockBits(void *bitmap, struct bitmapdata *data);
 int GdipDisposeImage(void *image);
+int GdipBitmapSetResolution(void *bitmap, float xdpi, float ydpi);
 #define PixelFormat32bppRGB 0x00022009
 #define ImageLockModeWrite 2
 
@@ -33,6 +34,7 @@ void *CreateCompatibleBitmap(void *hdc, int width, int height)
     void *bitmap = NULL;
     if (GdipCreateBitmapFromScan0(width, height, 0, PixelFormat32bppRGB, NULL, &bitmap) != 0)
         return NULL;
+    GdipBitmapSetResolution(bitmap, 96, 96); /* as a screen bitmap on Windows */
     return bitmap;
 }
 

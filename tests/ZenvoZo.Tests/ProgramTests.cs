@@ -197,15 +197,24 @@ namespace ZenvoZo.Tests
             app.Form.DeliverMessage(app.Peer, "*&voiceok*&");
             AppFixture.Until(() => app.Form.onvoicecall && app.Form.voicinwindow == w);
             byte[] first = File.ReadAllBytes(app.WaveIn).Take(16384).ToArray();
-            AppFixture.Until(() => Contains(File.Exists(output) ? File.ReadAllBytes(output) : new byte[0], first));
+            AppFixture.Until(() => Contains(output, first));
             app.Form.DeliverMessage(app.Peer, "*&voicestop*&");
             AppFixture.Until(() => !app.Form.onvoicecall);
             conference.End();
             Assert.Contains("voice conversation started", app.Conversation(w));
         }
 
-        private static bool Contains(byte[] data, byte[] part)
+        /// <summary>Whether the player's output file holds part, at a buffer's start.</summary>
+        private static bool Contains(string output, byte[] part)
         {
+            if (!File.Exists(output))
+                return false;
+            byte[] data;
+            using (FileStream fs = new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                data = new byte[fs.Length];
+                fs.Read(data, 0, data.Length);
+            }
             for (int i = 0; i + part.Length <= data.Length; i += 16384)
             {
                 if (data.Skip(i).Take(part.Length).SequenceEqual(part))
@@ -241,6 +250,9 @@ namespace ZenvoZo.Tests
                 f.Show();
                 return f;
             });
+            string output = Path.GetFullPath("conference-out.raw");
+            File.Delete(output);
+            Environment.SetEnvironmentVariable("WAVE_OUT_FILE", output);
             app.Ui(() => AppFixture.Call(app.Form, "btn_desktopSharing_Click", null, EventArgs.Empty));
             FrmDesktopSharing sharing = app.Ui(() => Application.OpenForms.OfType<FrmDesktopSharing>().Last());
             CheckedListBox partners = AppFixture.Field<CheckedListBox>(sharing, "checkedListBox_partners");
@@ -257,6 +269,16 @@ namespace ZenvoZo.Tests
             Assert.Equal(Screen.PrimaryScreen.Bounds.Size, app.Ui(() => shown().Size));
             AppFixture.Until(() => app.Ui(() => IsRed(((Bitmap)shown()).GetPixel(925, 675))));
             Assert.NotEmpty(Process.GetProcessesByName("DesktopS"));
+            byte[] first = File.ReadAllBytes(app.WaveIn).Take(16384).ToArray();
+            AppFixture.Until(() => Contains(output, first));
+            app.Ui(() =>
+            {
+                AppFixture.Field<TrackBar>(sharing, "trackBar1").Value = 400;
+                AppFixture.Call(sharing, "trackBar1_Scroll", null, EventArgs.Empty);
+                AppFixture.Field<TrackBar>(sharing, "trackBar_framerate").Value = 10;
+                AppFixture.Call(sharing, "trackBar_framerate_Scroll", null, EventArgs.Empty);
+            });
+            AppFixture.Until(() => app.Ui(() => shown().Size == new Size(400, 400)));
 
             app.Ui(() => AppFixture.Call(sharing, "btn_start_Click", null, EventArgs.Empty));
             Assert.Empty(Process.GetProcessesByName("DesktopS"));

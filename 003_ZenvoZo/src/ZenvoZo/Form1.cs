@@ -416,6 +416,8 @@ namespace ZenvoZo
                             window.toolStripLabel1.Text = filename + " received";
                             filenames.Remove(fprop);
                         }
+                        // Under Mono a tool strip does not grow by itself when a label's text does.
+                        window.toolStripLabel1.Owner.Size = window.toolStripLabel1.Owner.PreferredSize;
                         return;
                     }
                 }
