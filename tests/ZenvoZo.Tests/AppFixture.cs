@@ -38,11 +38,12 @@ namespace ZenvoZo.Tests
             }
             Environment.SetEnvironmentVariable("WEBCAM_IMAGE", Camera);
 
-            Thread ui = new Thread(() => { Form = new Form1(); Application.Run(Form); });
+            bool shown = false;
+            Thread ui = new Thread(() => { Form = new Form1(); Form.Shown += delegate { shown = true; }; Application.Run(Form); });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            Until(() => Form != null && Form.IsHandleCreated && Form.Visible);
+            Until(() => shown);
             Ui(() =>
             {
                 Field<TextBox>(Form, "txt_name").Text = "tester";

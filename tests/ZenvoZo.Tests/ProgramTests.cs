@@ -52,12 +52,11 @@ namespace ZenvoZo.Tests
             app.Announce("B", other, "first");
             AppFixture.Until(() => app.Ui(() => list.Items.ContainsKey(other)));
             app.Announce("R", other, "second");
-            AppFixture.Until(() => app.Ui(() => list.Items[other].SubItems[1].Text == "second"));
+            AppFixture.Until(() => app.Ui(() => list.Items[other].Text == "other\r\nsecond"));
             Client c = app.Ui(() => new ClientList(false).SearchforClient("", app.Ip));
             Assert.NotNull(c);
             Assert.Equal(1, app.Ui(() => ClientList.ListofClients.Cast<Client>().Count(x => x.Get_User == other)));
             Assert.True(app.Ui(() => new ClientList(false).SearchforClient(other, "").PicReceived));
-            Assert.Equal("other", app.Ui(() => list.Items[other].Text));
 
             MWindow w = app.Window(other);
             app.Announce("D", other, "");

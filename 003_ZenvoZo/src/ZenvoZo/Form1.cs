@@ -180,8 +180,7 @@ namespace ZenvoZo
                 {
                     imageList_contacts.Images.Add(c.Get_User, Image.FromStream(new MemoryStream(c.buffer)));
                 }
-                ListViewItem item = lst_contacts.Items.Add(c.Get_User, c.Get_User.Substring(0, c.Get_User.IndexOf('[')), c.Get_User);
-                item.SubItems.Add(c.pm);
+                lst_contacts.Items.Add(c.Get_User, c.Get_User.Substring(0, c.Get_User.IndexOf('[')) + "\r\n" + c.pm, c.Get_User);
             }
         }
 
