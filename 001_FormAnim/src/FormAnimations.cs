@@ -45,17 +45,13 @@ namespace FormAnim
         public void Animate(Constantes style, bool show, int milliseconds)
         {
             Rectangle place = form.Bounds;
-            if (style == Constantes.FadeIn || style == Constantes.FadeOut)
+            bool fade = style == Constantes.FadeIn || style == Constantes.FadeOut;
+            if (fade)
             {
                 show = style == Constantes.FadeIn;
             }
-            Point point = StylePoint(style, place.Size, show);
-            Rectangle from = new Rectangle(point, style == Constantes.GrowMoveXY ? Size.Empty : place.Size);
-            if (!show)
-            {
-                from = place;
-                place = new Rectangle(point, style == Constantes.GrowMoveXY ? Size.Empty : place.Size);
-            }
+            Rectangle away = new Rectangle(StylePoint(style, place.Size, show), style == Constantes.GrowMoveXY ? Size.Empty : place.Size);
+            Rectangle from = show ? away : place, to = show ? place : away;
             form.Bounds = from;
             form.Opacity = style == Constantes.FadeIn ? 0 : 1;
             form.Show();
@@ -64,15 +60,15 @@ namespace FormAnim
             while (t < 1)
             {
                 t = Math.Min(1, (DateTime.Now - start).TotalMilliseconds / milliseconds);
-                if (style == Constantes.FadeIn || style == Constantes.FadeOut)
+                if (fade)
                 {
                     form.Opacity = show ? t : 1 - t;
                 }
                 else
                 {
                     form.Bounds = new Rectangle(
-                        (int)(from.X + (place.X - from.X) * t), (int)(from.Y + (place.Y - from.Y) * t),
-                        (int)(from.Width + (place.Width - from.Width) * t), (int)(from.Height + (place.Height - from.Height) * t));
+                        (int)(from.X + (to.X - from.X) * t), (int)(from.Y + (to.Y - from.Y) * t),
+                        (int)(from.Width + (to.Width - from.Width) * t), (int)(from.Height + (to.Height - from.Height) * t));
                 }
                 Application.DoEvents();
                 Thread.Sleep(15);
@@ -80,7 +76,7 @@ namespace FormAnim
             if (!show)
             {
                 form.Hide();
-                form.Bounds = from;
+                form.Bounds = place;
                 form.Opacity = 1;
             }
         }
