@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using RemotableObjects;
@@ -177,11 +178,42 @@ namespace ZenvoZo.Tests
                 app.Form.filenames.Add(new FileProperties(source, target, app.Me));
             });
             app.Form.Notify(app.Peer, "A*Send You A File " + source + "*" + app.Peer);
-            MWindow me = app.Window(app.Me);
+            MWindow me = app.Window(app.Me), third = app.Window("third[" + app.Ip + "]");
+            AppFixture.Until(() => app.Form.sendingfile);
+            app.Ui(() => third.Close());
             AppFixture.Until(() => app.Ui(() => me.toolStripLabel1.Text == source + " received"), 30000);
             Assert.Equal(data, File.ReadAllBytes(target));
             AppFixture.Until(() => !app.Form.sendingfile);
             Assert.Empty(app.Form.filenames);
+
+            // A file that another program holds open for reading is sent all the same.
+            File.Delete(target);
+            app.Ui(() => app.Form.filenames.Add(new FileProperties(source, target, app.Me)));
+            using (new FileStream(source, FileMode.Open, FileAccess.Read, FileShare.Read))
+                w.SendFile();
+            AppFixture.Until(() => app.Ui(() => app.Form.filenames.Count == 0));
+            Assert.Equal(data, File.ReadAllBytes(target));
+
+            // A block that cannot reach the partner, gone from the LAN, ends the transfer.
+            File.Delete(target);
+            app.Ui(() => app.Form.filenames.Add(new FileProperties(source, target, app.Me)));
+            app.Announce("D", app.Peer, "");
+            AppFixture.Until(() => app.Ui(() => new ClientList(false).SearchforClient(app.Peer, "") == null));
+            w.SendFile();
+            AppFixture.Until(() => app.Conversation(w).Contains("the file could not be sent"));
+            Assert.False(File.Exists(target));
+            app.Ui(() => app.Form.filenames.Clear());
+            app.Announce("B", app.Peer, "peer's message");
+            AppFixture.Until(() => app.Ui(() => w.txt_mytxt.Enabled));
+        }
+
+        [Fact]
+        public void FileManagerClosesTheFileWhenSerializingFails()
+        {
+            string path = Path.GetFullPath("saved.bin");
+            MethodInfo serialize = typeof(Form1).Assembly.GetType("surveillanceC.FileManager").GetMethod("Serialize", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.Throws<TargetInvocationException>(() => serialize.Invoke(null, new object[] { this, path }));
+            File.ReadAllBytes(path);
         }
 
         [Fact]
@@ -278,6 +310,20 @@ namespace ZenvoZo.Tests
                 AppFixture.Call(sharing, "trackBar_framerate_Scroll", null, EventArgs.Empty);
             });
             AppFixture.Until(() => app.Ui(() => shown().Size == new Size(400, 400)));
+
+            // Voice switched off and on again starts a fresh DesktopS.
+            CheckBox voice = AppFixture.Field<CheckBox>(sharing, "checkBox_voiceEnabled");
+            app.Ui(() => voice.Checked = false);
+            AppFixture.Until(() => Process.GetProcessesByName("DesktopS").Length == 0);
+            app.Ui(() => voice.Checked = true);
+            Assert.NotEmpty(Process.GetProcessesByName("DesktopS"));
+
+            // Refresh shows everyone unchecked, and then no one gets frames.
+            app.Ui(() => AppFixture.Call(sharing, "btn_refresh_Click", null, EventArgs.Empty));
+            Thread.Sleep(500);
+            Image last = shown();
+            Thread.Sleep(500);
+            Assert.Same(last, shown());
 
             app.Ui(() => AppFixture.Call(sharing, "btn_start_Click", null, EventArgs.Empty));
             Assert.Empty(Process.GetProcessesByName("DesktopS"));

@@ -45,6 +45,8 @@ namespace ZenvoZo
 				GC.Collect();
 				return bmp;
 			}
+			GDIStuff.DeleteDC(hMemDC);
+			Win32Stuff.ReleaseDC(Win32Stuff.GetDesktopWindow(), hdc);
 			return null;
 		}
 
@@ -69,6 +71,10 @@ namespace ZenvoZo
 
 						System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(hicon);
 						Bitmap ret = icon.ToBitmap();
+						// The copied icon and the two bitmaps GetIconInfo made are the caller's to free.
+						Win32Stuff.DestroyIcon(hicon);
+						GDIStuff.DeleteObject(icInfo.hbmMask);
+						GDIStuff.DeleteObject(icInfo.hbmColor);
 						return ret;
 					}
 				}
@@ -93,6 +99,8 @@ namespace ZenvoZo
 					Graphics g = Graphics.FromImage(desktopBMP);
 					g.DrawImage(cursorBMP, r);
 					g.Flush();
+					g.Dispose();
+					cursorBMP.Dispose();
 					return desktopBMP;
 				}
 				return desktopBMP;

@@ -26,7 +26,6 @@ namespace ZenvoZo
         public const int RemotingPort = 9050;
         public const string RemotingUri = "MyRemotableObject";
 
-        public ArrayList mythreads = new ArrayList();
         public ArrayList filenames = new ArrayList();
         public bool sendingfile = false;
         public bool onvoicecall = false;
@@ -75,7 +74,10 @@ namespace ZenvoZo
             PacketBSIP.email = txt_email.Text;
             PacketBSIP.phoneno = txt_phone.Text;
 
-            Image img = pictureFile == "" ? new Bitmap(64, 64) : FrmDesktopSharing.FixedSize(Image.FromFile(pictureFile), 64, 64);
+            Image img = new Bitmap(64, 64);
+            if (pictureFile != "")
+                using (Image picked = Image.FromFile(pictureFile))
+                    img = FrmDesktopSharing.FixedSize(picked, 64, 64);
             if (File.Exists("tempresize.jpg"))
             {
                 File.Delete("tempresize.jpg");
@@ -248,9 +250,10 @@ namespace ZenvoZo
 
         #region Outgoing calls
         /// <summary>
-        /// Calls the MyRemotableObject of that contact; an unknown or unreachable one is skipped.
+        /// Calls the MyRemotableObject of that contact; an unknown or unreachable one is skipped,
+        /// and false tells that the call did not get through.
         /// </summary>
-        private void CallPartner(string key, remotecall call)
+        private bool CallPartner(string key, remotecall call)
         {
             try
             {
@@ -259,11 +262,13 @@ namespace ZenvoZo
                 {
                     call((MyRemotableObject)Activator.GetObject(typeof(MyRemotableObject),
                         "tcp://" + c.IP + ":" + RemotingPort + "/" + RemotingUri));
+                    return true;
                 }
             }
             catch
             {
             }
+            return false;
         }
 
         public void SendMesage(string key, string text)
@@ -303,9 +308,13 @@ namespace ZenvoZo
             CallPartner(key, delegate(MyRemotableObject p) { p.SendVoiceBuffer(PacketBSIP.contact, frame); });
         }
 
+        /// <summary>
+        /// Throws when the block did not get through, which ends the transfer.
+        /// </summary>
         public void SendFile(string key, string name, long size, byte[] block)
         {
-            CallPartner(key, delegate(MyRemotableObject p) { p.SendFile(PacketBSIP.contact, name, size, block); });
+            if (!CallPartner(key, delegate(MyRemotableObject p) { p.SendFile(PacketBSIP.contact, name, size, block); }))
+                throw new IOException("a block did not reach " + key);
         }
 
         public void SendConferenceVideoFrame(string key, byte[] frame)

@@ -57,12 +57,14 @@ namespace ZenvoZo
                 {
                     if (w > 0)
                     {
-                        img = FixedSize(img, w, h);
+                        using (Image full = img)
+                            img = FixedSize(full, w, h);
                     }
                 }
                 MemoryStream ms = new MemoryStream();
                 // All partners get the same GIF bytes from this one stream.
                 img.Save(ms, System.Drawing.Imaging.ImageFormat.Gif);
+                img.Dispose();
 
                 Bitmap bmp=(Bitmap)Bitmap.FromStream(ms);
                 for (int j = 0; j < Partners.Count; j++)
@@ -71,6 +73,8 @@ namespace ZenvoZo
                     // bytes.
                     _frm.SendConferenceVideoFrame(Partners[j].ToString(),ms.ToArray() );
                 }
+                bmp.Dispose();
+                ms.Dispose();
             }
         }
 
@@ -118,8 +122,10 @@ namespace ZenvoZo
 
         private void btn_refresh_Click(object sender, System.EventArgs e)
         {
-            // Rebuilds the list with one entry per client's Get_User.
+            // Rebuilds the list with one entry per client's Get_User, all unchecked, so no one
+            // stays a partner.
             checkedListBox_partners.Items.Clear();
+            Partners.Clear();
             foreach (Client c in ClientList.ListofClients)
             {
                 checkedListBox_partners.Items.Add(c.Get_User);

@@ -50,6 +50,8 @@ namespace ZenvoZo
         private string[] _data = null;
         private VoIP voip;
         private Thread FileSender = null;
+        /// <summary>The threads this window starts, aborted when it closes.</summary>
+        private ArrayList mythreads = new ArrayList();
 
 
         #region variables
@@ -129,7 +131,7 @@ namespace ZenvoZo
 
                 // Each tick polls the shared store, and only keys that are partners of this window
                 // are handled here.
-                foreach (string key in Messages_Store.newContacts)
+                foreach (string key in Messages_Store.newContacts.ToArray())
                 {
 
                     if (Partners.Contains(key))
@@ -368,9 +370,8 @@ namespace ZenvoZo
             {
                 voip.End();
                 AddToConversation("", "Voice conversation stopped");
-                // Every thread in the shared _frm.mythreads list is aborted, not only this
-                // window's, and abort errors are ignored.
-                foreach (Thread th in _frm.mythreads)
+                // This window's own threads are aborted, and abort errors are ignored.
+                foreach (Thread th in mythreads)
                 {
                     try
                     {
@@ -481,7 +482,7 @@ namespace ZenvoZo
 
         public void SendFile()
         {
-            FileStream fs = new FileStream(filename, FileMode.Open);
+            FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             long filesize = fs.Length;
             fs.Close();
             // Maximum is whole megabytes rounded down, but the loop sends one block per started
@@ -494,7 +495,7 @@ namespace ZenvoZo
                 // One block is sent per second, so a 5 MB file takes at least five seconds.
                 Thread.Sleep(1000);
 
-                // A block that fails is skipped and the loop moves on without advancing the bar.
+                // A block that fails ends the transfer, so the partner never gets a file with a gap.
                 try
                 {
                     h_SendFile(filename, i);
@@ -502,6 +503,8 @@ namespace ZenvoZo
                 }
                 catch
                 {
+                    AddToConversation("", "the file could not be sent");
+                    break;
                 }
             }
             // This runs on the FileSender thread; HandleProgress marshals the hide back to the UI
@@ -515,7 +518,7 @@ namespace ZenvoZo
         private void h_SendFile(string p, int id)
         {
             int blocksize = 1048576;
-            FileStream fs = new FileStream(filename, FileMode.Open);
+            FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             long filesize = fs.Length;
             string[] filearray = filename.Split('\\');
             byte[] sendfilebytes = null;
@@ -716,10 +719,10 @@ namespace ZenvoZo
             if (video != null)
             {
                 VieoTimer.Enabled = false;
-                // The preview is closed on a separate thread, registered in _frm.mythreads so
+                // The preview is closed on a separate thread, registered in mythreads so
                 // FormClosing can abort it.
                 Thread th = new Thread(new ThreadStart(closecam));
-                _frm.mythreads.Add(th);
+                mythreads.Add(th);
                 th.Name = "video";
              th.Start();
                 // videoon is cleared before closecam finishes, so an immediate StartVideo builds a
@@ -765,10 +768,10 @@ namespace ZenvoZo
             {
                 
                 AddToConversation("", "a file is being sent to " + Partners[0].ToString());
-                // The transfer runs on its own thread, registered in _frm.mythreads so
+                // The transfer runs on its own thread, registered in mythreads so
                 // MWindow_FormClosing can abort it.
                 FileSender = new Thread(new ThreadStart(SendFile));
-                _frm.mythreads.Add(FileSender);
+                mythreads.Add(FileSender);
                 FileSender.Name = "filesend";
                 FileSender.Start();
             }
@@ -878,6 +881,7 @@ namespace ZenvoZo
                 {
                     Image imgorg = Image.FromFile(openFileDialog1.FileName);
                     Image img = ZenvoZo.FrmDesktopSharing.FixedSize(imgorg, 64, 64);
+                    imgorg.Dispose();
                     // The resized 64x64 picture replaces tempresize.jpg in the working directory.
                     // Both PacketBSIP.displayPicLoc and _frm.displayPicLoc then point to it.
                     if (File.Exists("tempresize.jpg"))

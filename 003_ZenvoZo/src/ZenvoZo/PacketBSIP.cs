@@ -40,12 +40,14 @@ namespace ZenvoZo
 					Thread.Sleep(randomn);
 				}
 				
-				FileStream fs = new FileStream(displayPicLoc, FileMode.Open,FileAccess.Read);
-				Image img = Image.FromStream(fs);
-                MemoryStream ms = new MemoryStream();
-                img.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-				byte[] buffer= ms.GetBuffer();
-				fs.Close();
+				byte[] buffer;
+				using (FileStream fs = new FileStream(displayPicLoc, FileMode.Open,FileAccess.Read))
+				using (Image img = Image.FromStream(fs))
+				{
+					MemoryStream ms = new MemoryStream();
+					img.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+					buffer= ms.ToArray();
+				}
 				// For 2500 bytes, bufferlen is 3 and bl is 500. That gives the header, two full
 				// 1000-byte chunks, and a last 1000-byte datagram holding 500 data bytes.
 				int bufferlen=buffer.Length/1000+1,bl=buffer.Length%1000,j=0;
@@ -72,7 +74,7 @@ namespace ZenvoZo
 				b1 = Encoding.Unicode.GetBytes(Packet_String + "*" + MyIP + "*" + contact + "*" + pm + "*" + dept + "*" + email + "*" + phoneno+"*0*0*0*");
 				udpc.Send(b1,b1.Length,new IPEndPoint(IPAddress.Parse("255.255.255.255"),1500));
 			}
-			
+			udpc.Close();
 		}
 		#endregion
 	}

@@ -27,12 +27,12 @@ namespace surveillanceC
 		{
 			//set up a binary serializer
 			IFormatter formatter = new BinaryFormatter();
-			//create a file stream to write
-			Stream f = new FileStream(Filename, FileMode.Create, FileAccess.Write, FileShare.None);
-			//do the serialization
-			formatter.Serialize(f, obj);
-			//close the file
-			f.Close();
+			//create a file stream to write, closed even when serializing throws
+			using (Stream f = new FileStream(Filename, FileMode.Create, FileAccess.Write, FileShare.None))
+			{
+				//do the serialization
+				formatter.Serialize(f, obj);
+			}
 		}
 
 		///<summary>
@@ -49,12 +49,13 @@ namespace surveillanceC
 		{
 			//set up binary serializer
 			IFormatter formatter = new BinaryFormatter();
-			//open the file for reading
-			Stream f = new FileStream(Filename, FileMode.Open, FileAccess.Read, FileShare.Read);
-			//deserialize the file
-			object obj = formatter.Deserialize(f);
-			//close the file
-			f.Close();
+			object obj;
+			//open the file for reading, closed even when deserializing throws
+			using (Stream f = new FileStream(Filename, FileMode.Open, FileAccess.Read, FileShare.Read))
+			{
+				//deserialize the file
+				obj = formatter.Deserialize(f);
+			}
 			// The caller casts the result, and the stored object's type must be loadable in this
 			// process.
 			return obj;
