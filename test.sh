@@ -14,8 +14,11 @@ ip netns exec $ns ip link set lo up
 ip netns exec $ns ip route add default dev lo
 cd tests/ZenvoZo.Tests/bin/Release/net48
 set +e
-ip netns exec $ns xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" ZenvoZo.Tests.dll -appdomains denied -parallel none | tee xunit.log
-rc=${PIPESTATUS[0]}
+# Into a file, not a pipe: a DesktopS that a failed test left running would hold a pipe open.
+ip netns exec $ns xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" ZenvoZo.Tests.dll -appdomains denied -parallel none > xunit.log 2>&1
+rc=$?
+pkill -f DesktopS/DesktopS.exe || true
+cat xunit.log
 set -e
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' xunit.log | tail -1)
 read -r total errors failed skipped <<< "$(echo "$summary" | grep -o '[0-9]\+' | tr '\n' ' ')"
