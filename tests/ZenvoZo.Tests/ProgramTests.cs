@@ -326,7 +326,7 @@ namespace ZenvoZo.Tests
             Assert.Same(last, shown());
 
             app.Ui(() => AppFixture.Call(sharing, "btn_start_Click", null, EventArgs.Empty));
-            Assert.Empty(Process.GetProcessesByName("DesktopS"));
+            AppFixture.Until(() => Process.GetProcessesByName("DesktopS").Length == 0);
             app.Ui(() => { sharing.Close(); red.Close(); ((Form)viewers[app.Me]).Close(); });
         }
     }
