@@ -316,7 +316,7 @@ namespace ZenvoZo.Tests
             app.Ui(() => voice.Checked = false);
             AppFixture.Until(() => Process.GetProcessesByName("DesktopS").Length == 0);
             app.Ui(() => voice.Checked = true);
-            Assert.NotEmpty(Process.GetProcessesByName("DesktopS"));
+            AppFixture.Until(() => Process.GetProcessesByName("DesktopS").Length == 1);
 
             // Refresh shows everyone unchecked, and then no one gets frames.
             app.Ui(() => AppFixture.Call(sharing, "btn_refresh_Click", null, EventArgs.Empty));
