@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
@@ -49,6 +50,7 @@ namespace surveillanceC
 		{
 			//set up binary serializer
 			IFormatter formatter = new BinaryFormatter();
+			formatter.Binder = new OwnTypesBinder();
 			object obj;
 			//open the file for reading, closed even when deserializing throws
 			using (Stream f = new FileStream(Filename, FileMode.Open, FileAccess.Read, FileShare.Read))
@@ -56,9 +58,25 @@ namespace surveillanceC
 				//deserialize the file
 				obj = formatter.Deserialize(f);
 			}
-			// The caller casts the result, and the stored object's type must be loadable in this
-			// process.
+			// The caller casts the result, and the stored object's type must be one of this
+			// program's own.
 			return obj;
+		}
+
+		/// <summary>
+		/// Lets a file name only types of this program, as the files it saves hold, so a file
+		/// that another party wrote can't make any other type.
+		/// </summary>
+		private class OwnTypesBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Assembly own = typeof(FileManager).Assembly;
+				Type type = new AssemblyName(assemblyName).Name == own.GetName().Name ? own.GetType(typeName) : null;
+				if (type == null)
+					throw new SerializationException(typeName + " is not a type of this program");
+				return type;
+			}
 		}
 
 	}
