@@ -36,8 +36,7 @@ namespace ZenvoZo
 				{
 					// "R" waits 0 to 1998 ms in even steps before answering.
 					Random rn=  new Random();
-					int randomn=rn.Next(1000)*2;
-					Thread.Sleep(randomn);
+					Thread.Sleep(rn.Next(1000)*2);
 				}
 				
 				byte[] buffer;
@@ -51,28 +50,26 @@ namespace ZenvoZo
 				// For 2500 bytes, bufferlen is 3 and bl is 500. That gives the header, two full
 				// 1000-byte chunks, and a last 1000-byte datagram holding 500 data bytes.
 				int bufferlen=buffer.Length/1000+1,bl=buffer.Length%1000,j=0;
-				byte[] b1;
-                b1 = Encoding.Unicode.GetBytes(Packet_String + "*" + MyIP + "*" + contact + "*" + pm + "*" + dept + "*" + email + "*" + phoneno+ "*" + bufferlen + "*" + bl + "*" + buffer.Length + "*");
+                byte[] header = Encoding.Unicode.GetBytes(Packet_String + "*" + MyIP + "*" + contact + "*" + pm + "*" + dept + "*" + email + "*" + phoneno+ "*" + bufferlen + "*" + bl + "*" + buffer.Length + "*");
 				// The header and all chunks go to UDP port 1500 on the broadcast address.
-				udpc.Send(b1,b1.Length,new IPEndPoint(IPAddress.Parse ("255.255.255.255" ),1500));
+				udpc.Send(header,header.Length,new IPEndPoint(IPAddress.Parse ("255.255.255.255" ),1500));
 				while(bufferlen>1)
 				{
-					Byte[] array=new Byte[1000];
-					Array.Copy(buffer,j,array,0,1000);
+					Byte[] chunk=new Byte[1000];
+					Array.Copy(buffer,j,chunk,0,1000);
 					j+=1000;
 					bufferlen--;
-					udpc.Send(array,array.Length,new IPEndPoint(IPAddress.Parse("255.255.255.255"),1500));
+					udpc.Send(chunk,chunk.Length,new IPEndPoint(IPAddress.Parse("255.255.255.255"),1500));
 				}
-				Byte[] array1=new Byte[1000];
-				Array.Copy(buffer,j,array1,0,bl);
-				udpc.Send(array1,array1.Length,new IPEndPoint(IPAddress.Parse("255.255.255.255"),1500));
+				Byte[] lastChunk=new Byte[1000];
+				Array.Copy(buffer,j,lastChunk,0,bl);
+				udpc.Send(lastChunk,lastChunk.Length,new IPEndPoint(IPAddress.Parse("255.255.255.255"),1500));
 			}
 			else
 			{
 				
-				byte[] b1;
-				b1 = Encoding.Unicode.GetBytes(Packet_String + "*" + MyIP + "*" + contact + "*" + pm + "*" + dept + "*" + email + "*" + phoneno+"*0*0*0*");
-				udpc.Send(b1,b1.Length,new IPEndPoint(IPAddress.Parse("255.255.255.255"),1500));
+				byte[] header = Encoding.Unicode.GetBytes(Packet_String + "*" + MyIP + "*" + contact + "*" + pm + "*" + dept + "*" + email + "*" + phoneno+"*0*0*0*");
+				udpc.Send(header,header.Length,new IPEndPoint(IPAddress.Parse("255.255.255.255"),1500));
 			}
 			udpc.Close();
 		}
