@@ -137,17 +137,17 @@ namespace ZenvoZo
                     if (Partners.Contains(key))
                     {
 
-                        ArrayList array = (ArrayList)Messages_Store.MessagesList[key];
+                        ArrayList messages = (ArrayList)Messages_Store.MessagesList[key];
 
                         // Entries past index received count as unseen. The key is taken off
                         // newContacts before handling, whatever newm turns out to be.
-                        int newm = array.Count - received;
+                        int newm = messages.Count - received;
                         Messages_Store.newContacts.Remove(key);
                         if (newm > 0)
                         {
                             // Only the first unseen entry is tested for a control token, and at
                             // most one token is handled per tick.
-                            if (array[array.Count - newm].ToString().Equals("*&voice*&"))
+                            if (messages[messages.Count - newm].ToString().Equals("*&voice*&"))
                             {
                                 DialogResult result1 = MessageBox.Show(key + " wants to start a voice conversation with you, do you want to accept?", "Voice conversation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
@@ -159,7 +159,7 @@ namespace ZenvoZo
 
                                     // The token is removed from the store so it is never shown as
                                     // chat text or handled twice.
-                                    array.RemoveAt(array.Count - newm);
+                                    messages.RemoveAt(messages.Count - newm);
 
                                     voiceConv = true;
 
@@ -173,16 +173,16 @@ namespace ZenvoZo
                                 else
                                 {
                                     _frm.SendMesage(key, "*&voiceno*&");
-                                    array.RemoveAt(array.Count - newm);
+                                    messages.RemoveAt(messages.Count - newm);
 
                                 }
                             }
 
-                            else if (array[array.Count - newm].ToString().Equals("*&voiceok*&"))
+                            else if (messages[messages.Count - newm].ToString().Equals("*&voiceok*&"))
                             {
                                 voiceConv = true;
 
-                                array.RemoveAt(array.Count - newm);
+                                messages.RemoveAt(messages.Count - newm);
                                 AddToConversation("", key + " has accepted, voice conversation started");
 
                                 voip.Connect();
@@ -192,20 +192,20 @@ namespace ZenvoZo
 
 
                             }
-                            else if (array[array.Count - newm].ToString().Equals("*&voiceno*&"))
+                            else if (messages[messages.Count - newm].ToString().Equals("*&voiceno*&"))
                             {
                                 AddToConversation("", key + " refused, voice conversation cancelled");
                                 voiceConv = false;
-                                array.RemoveAt(array.Count - newm);
+                                messages.RemoveAt(messages.Count - newm);
 
                                 _frm.onvoicecall = false;
                                 _frm.voicinwindow = null;
 
                             }
-                            else if (array[array.Count - newm].ToString().Equals("*&voicestop*&"))
+                            else if (messages[messages.Count - newm].ToString().Equals("*&voicestop*&"))
                             {
                                 voiceConv = false;
-                                array.RemoveAt(array.Count - newm);
+                                messages.RemoveAt(messages.Count - newm);
                                 voip.End();
                                 toolStripbtn_voice.ToolTipText = "Start voice conversation";
                                 _frm.onvoicecall = false;
@@ -214,10 +214,10 @@ namespace ZenvoZo
                                 AddToConversation("", key + " has stopped the voice conversation");
                             }
 
-                            else if (array[array.Count - newm].ToString().Equals("*&^writing^&*"))
+                            else if (messages[messages.Count - newm].ToString().Equals("*&^writing^&*"))
                             {
                                 pictureBox3.Visible = true;
-                                array.RemoveAt(array.Count - newm);
+                                messages.RemoveAt(messages.Count - newm);
 
                             }
                             else
@@ -226,12 +226,12 @@ namespace ZenvoZo
                                 {
                                     // Control tokens are never written to the conversation; only
                                     // ordinary text reaches AddToConversation here.
-                                    if (array[array.Count - xx].ToString() != "*&voicestop*&" &&
-                                      array[array.Count - xx].ToString() != "*&voiceno*&" &&
-                                      array[array.Count - xx].ToString() != "*&voiceok*&" &&
-                                      array[array.Count - xx].ToString() != "*&voiceok*&" &&
-                                      array[array.Count - xx].ToString() != "*&voice*&" &&
-                        array[array.Count - xx].ToString() != "*&^writing^&*"
+                                    if (messages[messages.Count - xx].ToString() != "*&voicestop*&" &&
+                                      messages[messages.Count - xx].ToString() != "*&voiceno*&" &&
+                                      messages[messages.Count - xx].ToString() != "*&voiceok*&" &&
+                                      messages[messages.Count - xx].ToString() != "*&voiceok*&" &&
+                                      messages[messages.Count - xx].ToString() != "*&voice*&" &&
+                        messages[messages.Count - xx].ToString() != "*&^writing^&*"
                                         )
                                     {
                                         // Partner keys are expected to contain '['. The shown name
@@ -244,11 +244,11 @@ namespace ZenvoZo
                                         AddToConversation(c + " says at " +
                                             DateTime.Now.Hour.ToString() + ":" +
                                          DateTime.Now.Minute.ToString() + ":" +
-                                         DateTime.Now.Second.ToString(), array[array.Count - xx].ToString() + "\r\n");
+                                         DateTime.Now.Second.ToString(), messages[messages.Count - xx].ToString() + "\r\n");
                              pictureBox3.Visible = false;
                                         // A message containing "<Buzz>" anywhere, not only the
                                         // exact text, shakes the window and plays the buzz sound.
-                                        if (array[array.Count - xx].ToString().Contains("<Buzz>"))
+                                        if (messages[messages.Count - xx].ToString().Contains("<Buzz>"))
                                         {
                                             FormAnim.FormAnimations f1 = new FormAnim.FormAnimations(this);
                                             f1.ShakeIt(300);
@@ -262,7 +262,7 @@ namespace ZenvoZo
                                             s.Play("message.wav", 1);
                                         }
 
-                                        array.RemoveAt(array.Count - xx);
+                                        messages.RemoveAt(messages.Count - xx);
                                         // With bInvert true the title bar is flipped once, drawing
                                         // attention to the window.
                                         FlashWindow(this.Handle, true);
