@@ -324,8 +324,7 @@ namespace ZenvoZo
         }
 
         /// <summary>
-        /// The box is cleared before sending. PacketBSIP.contact must contain '[' for the Substring
-        /// below.
+        /// The box is cleared before sending.
         /// </summary>
         private void btn_sendMyMessage_Click(object sender, EventArgs e)
         {
@@ -334,10 +333,6 @@ namespace ZenvoZo
             {
                 string mytxt = txt_mytxt.Text;
                 txt_mytxt.Text = "";
-
-                int inx = PacketBSIP.contact.IndexOf('[');
-
-                string c = PacketBSIP.contact.Substring(0, inx);
 
                 AddToConversation(" I say at " +
                                  DateTime.Now.Hour.ToString() + ":" +
@@ -532,7 +527,7 @@ namespace ZenvoZo
             }
             else
             {
-                sendfilebytes = new byte[1048576];
+                sendfilebytes = new byte[blocksize];
             }
             fs.Seek(id, SeekOrigin.Begin);
             fs.Read(sendfilebytes, 0, sendfilebytes.Length);
@@ -936,7 +931,7 @@ namespace ZenvoZo
          lbl_filename.Text = "you are sending the file ' " +   filearray[filearray.Length - 1] + " '";
                         }
                         FileProgressBar.Maximum = (int)obj;
-                        FileProgressBar.Tag = (int)obj;
+                        FileProgressBar.Tag = obj;
                         break;
                     case 1:
                         FileProgressBar.Increment(1);
@@ -987,10 +982,6 @@ namespace ZenvoZo
                         txt_mytxt.Text = "";
                         txt_mytxt.Clear();
                         
-                        int inx = PacketBSIP.contact.IndexOf('[');
-
-                        string c = PacketBSIP.contact.Substring(0, inx);
-
                         AddToConversation("I say at " +
                                           DateTime.Now.Hour.ToString() + ":" +
                                        DateTime.Now.Minute.ToString() + ":" +
@@ -1018,7 +1009,6 @@ namespace ZenvoZo
                 else
                     if (txt_mytxt.Text != "")
                     {
-                        string mytxt = txt_mytxt.Text;
                         txt_mytxt.Text = "";
                         txt_mytxt.Clear();
                         txt_mytxt.Invalidate();
@@ -1059,8 +1049,7 @@ namespace ZenvoZo
                               DateTime.Now.Minute.ToString() + ":" +
                               DateTime.Now.Second.ToString(), "<Buzz>\r\n");
 
-            String data = "<Buzz>";
-            _frm.SendMesage(Partners[0].ToString(), data);
+            _frm.SendMesage(Partners[0].ToString(), "<Buzz>");
         }
 
 
