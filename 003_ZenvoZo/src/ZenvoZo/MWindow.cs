@@ -510,7 +510,7 @@ namespace ZenvoZo
         }
 
 
-        private void h_SendFile(string p, int id)
+        private void h_SendFile(string p, int offset)
         {
             int blocksize = 1048576;
             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
@@ -520,16 +520,16 @@ namespace ZenvoZo
             // The last block is cut to what remains. For 2,621,440 bytes at offset 2,097,152 the
             // buffer is 524,288 bytes. Every other block is exactly 1,048,576 bytes, matching the
             // step in SendFile.
-            if (fs.Length < id + blocksize)
+            if (fs.Length < offset + blocksize)
             {
-                sendfilebytes = new byte[fs.Length - id];
+                sendfilebytes = new byte[fs.Length - offset];
 
             }
             else
             {
                 sendfilebytes = new byte[blocksize];
             }
-            fs.Seek(id, SeekOrigin.Begin);
+            fs.Seek(offset, SeekOrigin.Begin);
             fs.Read(sendfilebytes, 0, sendfilebytes.Length);
             fs.Close();
             foreach (string key in Partners)
