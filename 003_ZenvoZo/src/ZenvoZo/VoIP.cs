@@ -19,7 +19,7 @@ namespace ZenvoZo
 		byte[] m_RecBuffer;
 		FifoStream m_Fifo = new FifoStream();
 
-		FrmDesktopSharing dv=null;
+		FrmDesktopSharing sharingWindow=null;
 		MWindow messagingWindow=null;
 		bool connected=false;
 		public VoIP(MWindow m)
@@ -29,7 +29,7 @@ namespace ZenvoZo
 
 		public VoIP(FrmDesktopSharing d)
 		{
-			dv=d;
+			sharingWindow=d;
 			conf=true;
 		}
 
@@ -73,7 +73,7 @@ namespace ZenvoZo
 
 			// Grab the bytes from the sound capture buffer
 			Marshal.Copy(data, m_RecBuffer, 0, size);
-			dv.SendVoiceFrame(m_RecBuffer);
+			sharingWindow.SendVoiceFrame(m_RecBuffer);
 		}
 
 		public void Connect()
