@@ -66,14 +66,12 @@ namespace ZenvoZo
                 img.Save(ms, System.Drawing.Imaging.ImageFormat.Gif);
                 img.Dispose();
 
-                Bitmap bmp=(Bitmap)Bitmap.FromStream(ms);
                 for (int j = 0; j < Partners.Count; j++)
                 {
                     // ToArray returns a new array, so each partner gets its own copy of the frame
                     // bytes.
                     _frm.SendConferenceVideoFrame(Partners[j].ToString(),ms.ToArray() );
                 }
-                bmp.Dispose();
                 ms.Dispose();
             }
         }
