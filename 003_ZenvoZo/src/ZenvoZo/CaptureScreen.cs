@@ -34,7 +34,7 @@ namespace ZenvoZo
 
 			if (hBitmap != IntPtr.Zero)
 			{
-				IntPtr hOld = (IntPtr) GDIStuff.SelectObject(hMemDC, hBitmap);
+				IntPtr hOld = GDIStuff.SelectObject(hMemDC, hBitmap);
 				GDIStuff.BitBlt(hMemDC, 0, 0, sizeMonitor.cx, sizeMonitor.cy, hdc,0, 0, GDIStuff.SRCCOPY);
 				// The bitmap is deselected before its memory DC is deleted.
 				GDIStuff.SelectObject(hMemDC, hOld);
@@ -66,8 +66,8 @@ namespace ZenvoZo
 					{
 						// Top-left of the pointer image: pointer at (500,300) with hotspot (10,5)
 						// gives (490,295).
-						x = pci.ptScreenPos.x - ((int)icInfo.xHotspot);
-						y = pci.ptScreenPos.y - ((int)icInfo.yHotspot);
+						x = pci.ptScreenPos.x - icInfo.xHotspot;
+						y = pci.ptScreenPos.y - icInfo.yHotspot;
 
 						System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(hicon);
 						Bitmap ret = icon.ToBitmap();

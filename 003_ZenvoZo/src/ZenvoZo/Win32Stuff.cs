@@ -43,7 +43,7 @@ namespace ZenvoZo
         public static extern IntPtr GetDC(IntPtr hWnd);
 
         [DllImport("user32.dll")]
-        public static extern int GetSystemMetrics(int abc);
+        public static extern int GetSystemMetrics(int nIndex);
 
         [DllImport("user32.dll")]
         public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
